@@ -4,6 +4,7 @@ using System.Linq;
 using MyBlogDataAccess;
 using MyBlogDomain.Entities;
 using MyBlogDataAccess.Dapper;
+using Dapper;
 using MyBlogBusiness.Models;
 
 namespace MyBlogBusiness.BlogBussiness

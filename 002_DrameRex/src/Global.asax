@@ -1,0 +1,1 @@
+<%@ Application Inherits="DrameRex.MvcApplication" Language="C#" %>
