@@ -1,16 +1,19 @@
 using System;
 using System.Web;
 using System.Web.Mvc;
+using MyBlogBusiness.BlogBussiness;
 
 namespace DrameRex.Controllers
 {
     public class PhotoAlbumController : Controller
     {
+        PhotoAlbumManage _photoAlbumManage = new PhotoAlbumManage();
+
         // GET: /PhotoAlbum/
 
         public ActionResult Index()
         {
-            return View();
+            return View(_photoAlbumManage.GetAlbumListWhichHasPhoto());
         }
 
         /// <summary>
@@ -19,7 +22,7 @@ namespace DrameRex.Controllers
         /// <returns></returns>
         public ActionResult ShowAlbum(string id)
         {
-            return null;
+            return View(_photoAlbumManage.GetAlbumPhotoByID(id));
         }
 
     }
