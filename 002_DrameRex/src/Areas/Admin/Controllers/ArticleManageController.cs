@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Web;
 using System.Web.Mvc;
 using MyBlogBusiness.BlogBussiness;
@@ -61,6 +62,13 @@ namespace DrameRex.Areas.Admin.Controllers
         [HttpPost]
         public string UpLoadImage()
         {
+            string folder = Server.MapPath("~/Upload/");
+            Directory.CreateDirectory(folder);
+            foreach (string name in Request.Files)
+            {
+                HttpPostedFileBase file = Request.Files[name];
+                file.SaveAs(Path.Combine(folder, Path.GetFileName(file.FileName)));
+            }
             return "ok";
         }
 
