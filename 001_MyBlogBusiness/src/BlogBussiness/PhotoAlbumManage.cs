@@ -34,8 +34,8 @@ namespace MyBlogBusiness.BlogBussiness
                 // Dapper splits each row at the ID column by default, so the album fields come
                 // before the second ID and the photo fields after it. The pair is kept dynamic, so
                 // later member access is resolved at runtime.
-                var ret = conn.Query<album, albumphoto, dynamic>(sql, (a, ap) => new { a, ap }).ToList();
-                foreach (var obj in ret.ToList())
+                var rows = conn.Query<album, albumphoto, dynamic>(sql, (a, ap) => new { a, ap }).ToList();
+                foreach (var obj in rows)
                 {
                     // A row whose album ID is already a key adds its photo to that album's list.
                     // Otherwise a new entry is created and seeded with this row's photo.
@@ -70,12 +70,12 @@ namespace MyBlogBusiness.BlogBussiness
                 var ret = new AlbumPhoto();
                 ret.AlbumPhotoList = new List<albumphoto>();
 
-                var tmp = conn.Query<album, albumphoto, dynamic>(sql, (a, ap) => new { a, ap }, new { id = albumID }).ToList();
+                var rows = conn.Query<album, albumphoto, dynamic>(sql, (a, ap) => new { a, ap }, new { id = albumID }).ToList();
                 // An unknown ID gives no rows, so Album stays null and the photo list stays empty.
-                if (tmp != null && tmp.Count > 0)
+                if (rows != null && rows.Count > 0)
                 {
-                    ret.Album = tmp[0].a;
-                    foreach (var item in tmp)
+                    ret.Album = rows[0].a;
+                    foreach (var item in rows)
                     {
                         ret.AlbumPhotoList.Add(item.ap);
                     }
