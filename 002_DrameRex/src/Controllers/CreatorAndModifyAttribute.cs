@@ -24,16 +24,16 @@ namespace DrameRex.Controllers
                     #region 通过反射判断是否包含"Creator", "CreateTime"属性，并设置对应值,不同的人改这里
                     Type type = parameterValue.GetType();
 
-                    System.Reflection.PropertyInfo info1 = type.GetProperty("Creator");
-                    if (info1 != null)
+                    System.Reflection.PropertyInfo creatorProperty = type.GetProperty("Creator");
+                    if (creatorProperty != null)
                     {
-                        info1.SetValue(parameterValue, filterContext.HttpContext.Session["user"], null);
+                        creatorProperty.SetValue(parameterValue, filterContext.HttpContext.Session["user"], null);
                     }
 
-                    System.Reflection.PropertyInfo info2 = type.GetProperty("CreateTime");
-                    if (info2 != null)
+                    System.Reflection.PropertyInfo createTimeProperty = type.GetProperty("CreateTime");
+                    if (createTimeProperty != null)
                     {
-                        info2.SetValue(parameterValue, System.DateTime.Now, null);
+                        createTimeProperty.SetValue(parameterValue, System.DateTime.Now, null);
                     }
                     #endregion
                 }
@@ -62,16 +62,16 @@ namespace DrameRex.Controllers
                     #region 通过反射判断是否包含"Modifyer", "ModifyTime",不同的人改这里
                     Type type = parameterValue.GetType();
 
-                    System.Reflection.PropertyInfo info1 = type.GetProperty("Modifyer");
-                    if (info1 != null)
+                    System.Reflection.PropertyInfo modifyerProperty = type.GetProperty("Modifyer");
+                    if (modifyerProperty != null)
                     {
-                        info1.SetValue(parameterValue, filterContext.HttpContext.Session["user"], null);
+                        modifyerProperty.SetValue(parameterValue, filterContext.HttpContext.Session["user"], null);
                     }
 
-                    System.Reflection.PropertyInfo info2 = type.GetProperty("ModifyTime");
-                    if (info2 != null)
+                    System.Reflection.PropertyInfo modifyTimeProperty = type.GetProperty("ModifyTime");
+                    if (modifyTimeProperty != null)
                     {
-                        info2.SetValue(parameterValue, System.DateTime.Now, null);
+                        modifyTimeProperty.SetValue(parameterValue, System.DateTime.Now, null);
                     }
                     #endregion
                 }
